@@ -1,0 +1,9 @@
+using Brimerel.MIP.Platform.Container;
+
+namespace Brimerel.MIP.Reader.AscentBase.Container
+{
+    public class ModuleInfo : IModuleInfo
+    {
+        public short InstrumentPid => (short)3233;
+    }
+}
