@@ -1,0 +1,8 @@
+using Brimerel.MIP.Platform.Instrument;
+
+namespace Brimerel.MIP.Reader.AscentBase.Instrument
+{
+    public class Instrument : IInstrument
+    {
+    }
+}
