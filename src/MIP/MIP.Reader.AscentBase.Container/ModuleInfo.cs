@@ -4,6 +4,6 @@ namespace Brimerel.MIP.Reader.AscentBase.Container
 {
     public class ModuleInfo : IModuleInfo
     {
-        public short InstrumentPid => (short)3233;
+        public short InstrumentPid => 3233;
     }
 }
