@@ -77,8 +77,7 @@ namespace Brimerel.MIP.Reader.AscentBase.Container
                 types.AddRange(SharedCatalog.Types());
                 types.AddRange(Reader.Container.SharedCatalog.Types());
 
-                var typeCatalog = new TypeCatalog(types, registrationBuilder);
-                return typeCatalog;
+                return new TypeCatalog(types, registrationBuilder);
             }
         }
     }
